@@ -38,8 +38,9 @@ public class AdsManager : MonoBehaviour
 
     public void RequestBanner()
     {
-        // Creates the bottom banner view; no ad request is loaded into it here.
+        // Creates the bottom banner view and loads the ad request into it.
         bannerview = new BannerView(bannerADid, AdSize.Banner, AdPosition.Bottom);
+        bannerview.LoadAd(request);
     }
     
     //Method to Show Intertistial Ads
@@ -52,6 +53,7 @@ public class AdsManager : MonoBehaviour
         if (this.interstitialAd.IsLoaded())
         {
             interstitialLoaded = true;
+            intersititialClosed = false;
             this.interstitialAd.Show();
             print("Loaded and showm intertitial");
         }
@@ -67,8 +69,7 @@ public class AdsManager : MonoBehaviour
     {
         print("succes'the ad is closed now");
         interstitialLoaded = false;
-        // Other code can poll these flags to learn that the ad was closed. This class never sets
-        // intersititialClosed back to false.
+        // Other code can poll these flags to learn that the ad was closed.
         intersititialClosed = true;
         
     }
