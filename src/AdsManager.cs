@@ -27,10 +27,12 @@ public class AdsManager : MonoBehaviour
         else
         {
             Destroy(gameObject);
+            return;
         }
         DontDestroyOnLoad(gameObject);
 
         this.interstitialAd = new InterstitialAd(interstitialAdId);
+        interstitialAd.OnAdClosed += InterstitialAd_onAdClosed;
         request = new AdRequest.Builder().Build();
         this.interstitialAd.LoadAd(request);
 
@@ -39,6 +41,7 @@ public class AdsManager : MonoBehaviour
     public void RequestBanner()
     {
         // Creates the bottom banner view and loads the ad request into it.
+        bannerview?.Destroy();
         bannerview = new BannerView(bannerADid, AdSize.Banner, AdPosition.Bottom);
         bannerview.LoadAd(request);
     }
@@ -46,8 +49,6 @@ public class AdsManager : MonoBehaviour
     //Method to Show Intertistial Ads
     public void ShowIntertitial()
     {
-        request = new AdRequest.Builder().Build();
-        this.interstitialAd.LoadAd(request);
         // Only an ad that finished loading from an earlier request can be shown here. Otherwise
         // nothing is displayed.
         if (this.interstitialAd.IsLoaded())
@@ -61,8 +62,8 @@ public class AdsManager : MonoBehaviour
         {
             print("Not Ready yet");
         }
-
-        interstitialAd.OnAdClosed += InterstitialAd_onAdClosed;
+        request = new AdRequest.Builder().Build();
+        this.interstitialAd.LoadAd(request);
     }
 
     private void InterstitialAd_onAdClosed(object sender, System.EventArgs e)

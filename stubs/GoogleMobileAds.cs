@@ -19,6 +19,8 @@ public enum AdPosition { Bottom }
 public class BannerView(string adUnitId, AdSize adSize, AdPosition position)
 {
     public void LoadAd(AdRequest request) => Console.WriteLine($"{adSize} {adUnitId} at {position}");
+
+    public void Destroy() { }
 }
 
 public class InterstitialAd(string adUnitId)

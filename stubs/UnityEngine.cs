@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, with only what AdsManager uses. There are no scenes here, so
-// DontDestroyOnLoad has nothing to keep.
+// Stand-in for the Unity engine, with only what AdsManager uses.
 using System;
 using System.Reflection;
 
